@@ -1,0 +1,4 @@
+public class SignupData {
+
+	public string email, nickname;
+}

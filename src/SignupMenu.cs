@@ -1,0 +1,4 @@
+public class SignupMenu : Menu {
+
+	public SignupData LoginData;
+}
