@@ -25,7 +25,8 @@ public class RequestManager : MonoBehaviour {
 		try {
 			new WebClient ().UploadValues (ServerUrl + "login/" + provider, new NameValueCollection { { "email", data.email }, { "nickname", data.nickname } });
 		} catch (WebException e) {
-			fail (data, e.Response == null ? e.Message : new StreamReader (e.Response.GetResponseStream ()).ReadToEnd ());
+			using (e.Response)
+				fail (data, e.Response == null ? e.Message : new StreamReader (e.Response.GetResponseStream ()).ReadToEnd ());
 			return;
 		}
 		success ();
